@@ -13,7 +13,7 @@ namespace pac_i8050WNet
         /// Holds the P/Invoke declarations; each EntryPoint must match the export name in the
         /// native DLL exactly, or the call throws at run time.
         /// </summary>
-        private class LANNOTRA
+        private class NativeMethods
         {
             [DllImport("pac_i8050W.dll", EntryPoint = "pac_i8050W_GetFirmwareVersion")]
             public static extern UInt16 pac_i8050W_GetFirmwareVersion(Byte slot);
@@ -36,7 +36,7 @@ namespace pac_i8050WNet
         // GetFirmwareVersion
         public static UInt16 GetFirmwareVersion(Byte slot)
         {
-            return LANNOTRA.pac_i8050W_GetFirmwareVersion(slot);
+            return NativeMethods.pac_i8050W_GetFirmwareVersion(slot);
         }
 
         // GetNetVersion
@@ -50,7 +50,7 @@ namespace pac_i8050WNet
         // GetLibVersion
         public static UInt16 GetLibVersion()
         {
-            return LANNOTRA.pac_i8050W_GetLibVersion();
+            return NativeMethods.pac_i8050W_GetLibVersion();
         }
 
         // UDIO_WriteDO16
@@ -58,28 +58,28 @@ namespace pac_i8050WNet
         {
             // Each bit of config sets one of the 16 outputs; only channels configured as outputs
             // are meant to take effect.
-            LANNOTRA.pac_i8050W_UDIO_WriteDO16(slot, config);
+            NativeMethods.pac_i8050W_UDIO_WriteDO16(slot, config);
         }
         // UDIO_ReadDO16
         public static UInt16 UDIO_ReadDO16(Byte slot)
         {
-            return LANNOTRA.pac_i8050W_UDIO_ReadDO16(slot);
+            return NativeMethods.pac_i8050W_UDIO_ReadDO16(slot);
         }
         // UDIO_DI16
         public static UInt16 UDIO_DI16(Byte slot)
         {
-            return LANNOTRA.pac_i8050W_UDIO_DI16(slot);
+            return NativeMethods.pac_i8050W_UDIO_DI16(slot);
         }
         // UDIO_WriteConfig_16
         public static void UDIO_WriteConfig_16(Byte slot, UInt16 config)
         {
             // Each bit of config sets one channel's direction; write this before driving outputs.
-            LANNOTRA.pac_i8050W_UDIO_WriteConfig_16(slot, config);
+            NativeMethods.pac_i8050W_UDIO_WriteConfig_16(slot, config);
         }
         // UDIO_ReadConfig_16
         public static UInt16 UDIO_ReadConfig_16(Byte slot)
         {
-            return LANNOTRA.pac_i8050W_UDIO_ReadConfig_16(slot);
+            return NativeMethods.pac_i8050W_UDIO_ReadConfig_16(slot);
         }
     }
 }
